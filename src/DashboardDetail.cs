@@ -216,6 +216,7 @@ namespace Torvoza.Eip
         {
             string picExceptionText = "查询异常：" + strEx;
 
+            picBox.Visible = true;
             picBox.EditValue = Torvoza.Eip.Properties.Resources.ResourceManager.GetObject("Resevt");
             // The balloon shows for 1000 ms; the tooltip keeps the message afterwards. The hand
             // cursor signals that a click retries the query.

@@ -106,6 +106,24 @@ namespace Torvoza.Eip.Tests
         }
 
         [Fact]
+        public void NoDataOrMissingColumn_ShowsTheErrorIcon()
+        {
+            WriteOrders(Order(1, 0));
+            DashboardDetail noData = ShowTile(9);
+            DashboardDetail missingColumn = ShowTile(1);
+            missingColumn.QueryColumnName = "NoSuchColumn";
+
+            foreach (DashboardDetail tile in new[] { noData, missingColumn })
+            {
+                tile.DoQuery(7);
+                WaitForQuery(tile);
+
+                Assert.True(tile.StaticPicture.Visible);
+                Assert.Equal(Cursors.Hand, tile.StaticPicture.Cursor);
+            }
+        }
+
+        [Fact]
         public void CirCularControl_ClipsItselfToAnEllipse()
         {
             CirCularControl circle = new CirCularControl { Size = new Size(20, 20) };
