@@ -137,8 +137,8 @@ namespace Torvoza.Eip
         /// </summary>
         public void DoCancel()
         {
-            // Cancellation only sets a flag. DoWork never checks it, so the server call still runs
-            // to the end, and the completed handler then discards the result.
+            // Cancellation only sets a flag. The server call still runs to the end; DoWork then
+            // marks the work cancelled, and the completed handler discards the result.
             if (backOrder.IsBusy)
                 backOrder.CancelAsync();
         }
@@ -154,6 +154,7 @@ namespace Torvoza.Eip
             DateTime serverDate = Torvoza.Fgs.Agent.Generic.GetServerDate();
 
             Torvoza.Core.ResultDataSet ResultDataSet = Torvoza.Kingshop.Agent.KS2_DashBoardProcess.GetDataByID(ServerMethodQueryType, _downOrderCountSpanDay, null);
+            e.Cancel = backOrder.CancellationPending;
 
             // The server date is returned together with the data set, but the completed handler
             // currently only reads it.

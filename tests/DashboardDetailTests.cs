@@ -124,6 +124,23 @@ namespace Torvoza.Eip.Tests
         }
 
         [Fact]
+        public void DoCancel_KeepsThePreviousCount()
+        {
+            WriteOrders(Order(1, 0));
+            DashboardDetail tile = ShowTile(1);
+            tile.DoQuery(7);
+            WaitForQuery(tile);
+
+            // Enough lines that the query is still running when DoCancel comes.
+            WriteOrders(Enumerable.Repeat(Order(1, 0), 100000).ToArray());
+            tile.DoQuery(7);
+            tile.DoCancel();
+            WaitForQuery(tile);
+
+            Assert.Equal("1", tile.Value);
+        }
+
+        [Fact]
         public void CirCularControl_ClipsItselfToAnEllipse()
         {
             CirCularControl circle = new CirCularControl { Size = new Size(20, 20) };
