@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { None, Default, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { None, Horizontal }
 
     public class LabelControl : Label
     {
@@ -16,7 +16,7 @@ namespace DevExpress.XtraEditors
 
         public LabelAppearance Appearance { get; private set; }
 
-        /// <summary>Horizontal (or Default) makes the label grow to its text.</summary>
+        /// <summary>Horizontal makes the label grow to its text.</summary>
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return AutoSize ? LabelAutoSizeMode.Horizontal : LabelAutoSizeMode.None; }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder }
+    public enum BorderStyles { NoBorder }
 }
 
 namespace Regent.Windows
