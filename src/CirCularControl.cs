@@ -26,6 +26,8 @@ namespace Torvoza.Eip
             myPath.AddEllipse(0, 0, this.Width, this.Height);
             System.Drawing.Graphics formGraphics = this.CreateGraphics();
             this.Region = new System.Drawing.Region(myPath);
+            formGraphics.Dispose();
+            myPath.Dispose();
         }
 
         protected override void Dispose(bool disposing)

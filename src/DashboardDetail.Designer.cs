@@ -15,14 +15,15 @@ namespace Torvoza.Eip
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
             this.lab_Caption = new DevExpress.XtraEditors.LabelControl();
             this.lab_OrderCount = new DevExpress.XtraEditors.LabelControl();
             this.cirCularControl1 = new Torvoza.Eip.CirCularControl();
             this.pic_OrderCount = new Regent.Windows.PictureEditRegent();
-            this.tip_Area = new System.Windows.Forms.ToolTip();
-            this.tip_Pic = new System.Windows.Forms.ToolTip();
-            this.tip_picException = new System.Windows.Forms.ToolTip();
+            this.tip_Area = new System.Windows.Forms.ToolTip(this.components);
+            this.tip_Pic = new System.Windows.Forms.ToolTip(this.components);
+            this.tip_picException = new System.Windows.Forms.ToolTip(this.components);
             this.tableLayoutPanel6.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pic_OrderCount.Properties)).BeginInit();
             this.SuspendLayout();
