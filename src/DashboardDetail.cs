@@ -181,7 +181,7 @@ namespace Torvoza.Eip
 
                 // The icon is hidden before the data is checked; a missing data set or a
                 // conversion failure shows it again as an error.
-                SetPicToEmypt(pic_OrderCount);
+                SetPicToEmpty(pic_OrderCount);
 
                 object[] Rows = e.Result as object[];
 
@@ -234,7 +234,7 @@ namespace Torvoza.Eip
             tip_Pic.SetToolTip(picBox, "正在查询，请稍后。。。");
         }
 
-        private void SetPicToEmypt(Regent.Windows.PictureEditRegent picBox)
+        private void SetPicToEmpty(Regent.Windows.PictureEditRegent picBox)
         {
             picBox.Visible = false;
             picBox.Cursor = Cursors.Default;
