@@ -161,7 +161,7 @@ namespace Torvoza.Eip
             e.Result = new object[] { serverDate, ResultDataSet };
         }
 
-        private void BackDownOrderunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void BackDownOrderRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
@@ -248,7 +248,7 @@ namespace Torvoza.Eip
             // would start a worker with no DoWork handler.
             backOrder.WorkerSupportsCancellation = true;
             backOrder.DoWork += new DoWorkEventHandler(BackDownOrderDoWork);
-            backOrder.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackDownOrderunWorkerCompleted);
+            backOrder.RunWorkerCompleted += new RunWorkerCompletedEventHandler(BackDownOrderRunWorkerCompleted);
         }
 
         private void pic_OrderCount_Click(object sender, EventArgs e)
