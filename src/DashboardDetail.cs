@@ -183,10 +183,10 @@ namespace Torvoza.Eip
                 // conversion failure shows it again as an error.
                 SetPicToEmpty(pic_OrderCount);
 
-                object[] Rows = e.Result as object[];
+                object[] result = e.Result as object[];
 
-                DateTime serverDate = (DateTime)Rows[0];
-                Core.ResultDataSet ds = Rows[1] as Core.ResultDataSet;
+                DateTime serverDate = (DateTime)result[0];
+                Core.ResultDataSet ds = result[1] as Core.ResultDataSet;
                 if (ds == null || ds.Result == null)
                 {
                     SetPicToException(pic_OrderCount, "未查询到数据！");
