@@ -24,9 +24,7 @@ namespace Torvoza.Eip
             // The ellipse spans the full client size, so a square control gives a circle; the
             // region is rebuilt on every paint and follows resizes.
             myPath.AddEllipse(0, 0, this.Width, this.Height);
-            System.Drawing.Graphics formGraphics = this.CreateGraphics();
             this.Region = new System.Drawing.Region(myPath);
-            formGraphics.Dispose();
             myPath.Dispose();
         }
 
